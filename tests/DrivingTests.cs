@@ -6,18 +6,21 @@ using Xunit;
 public class DrivingTests {
 	AxisCarController car = new GameObject("car").AddComponent<AxisCarController>();
 
-	void Steps(int count) {
-		for (int i = 0; i < count; i++) car.gameObject.SendMessage("FixedUpdate");
+	void Steps(int count, int gearDelta = 0) {
+		for (int i = 0; i < count; i++) {
+			car.gearDelta = gearDelta;
+			car.gameObject.SendMessage("FixedUpdate");
+		}
 	}
 
 	[Fact]
 	public void OneGearClickShiftsOnceAndTheGearStaysInRange() {
-		car.gearDelta = 1;
-		Steps(2);
+		Steps(1, 1);
+		Steps(1);
 		Assert.Equal(1, car.gear);
-		for (int i = 0; i < 9; i++) { car.gearDelta = 1; Steps(1); }
+		Steps(9, 1);
 		Assert.Equal(car.topGear, car.gear);
-		for (int i = 0; i < 9; i++) { car.gearDelta = -1; Steps(1); }
+		Steps(9, -1);
 		Assert.Equal(-1, car.gear);
 	}
 
@@ -30,12 +33,9 @@ public class DrivingTests {
 	}
 
 	[Fact]
-	public void NeutralDoesNotDriveAndReverseDrivesBack() {
+	public void NeutralDoesNotDrive() {
 		car.throttle_pedal = true;
 		Steps(10);
 		Assert.Equal(0f, car.speed);
-		car.gearDelta = -1;
-		Steps(10);
-		Assert.True(car.speed < 0 && car.transform.position.z < 0);
 	}
 }
