@@ -53,6 +53,7 @@ public static class Play {
 	static void Step() {
 		Time.timeSinceLevelLoad += Time.fixedDeltaTime;
 		Send("FixedUpdate");
+		Send("Update");
 	}
 
 	static void Send(string message) {

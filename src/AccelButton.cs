@@ -10,7 +10,7 @@ public class AccelButton : MonoBehaviour {
 	/// </summary>
 	void OnPress(bool isPressed) {
 		if (!pcar) SetPcar();
-		else ac.throttle_pedal = isPressed; 
+		ac.throttle_pedal = isPressed; 
 	}
 		
 	/// <summary>

@@ -10,7 +10,7 @@ public class BrakeButton : MonoBehaviour {
 	/// </summary>
 	void OnPress(bool isPressed) {
 		if (!pcar) SetPcar();
-		else ac.brake_pedal = isPressed; 
+		ac.brake_pedal = isPressed; 
 	}
 		
 	/// <summary>

@@ -5,8 +5,8 @@ public class Garage : MonoBehaviour {
 	string lang;
 	
 	void Start () {
-		// With no saved choice this screen falls back to Russian.
-		lang = PlayerPrefs.GetString("Lang", "RU");
+		// With no saved choice this screen falls back to English, as the map and title do.
+		lang = PlayerPrefs.GetString("Lang", "EN");
 		// Each named object must exist and carry a UILabel.
 		UILabel upLabel = (UILabel)GameObject.Find("UpLabel").GetComponent(typeof(UILabel));
 		UILabel voUpLabel = (UILabel)GameObject.Find("Volga").GetComponent(typeof(UILabel));

@@ -12,7 +12,7 @@ public class GearButton : MonoBehaviour {
 	
 	void OnClick() {
 		if (!pcar) SetPcar();
-		else ac.gearDelta = GearDelta; 
+		ac.gearDelta = GearDelta; 
 	}
 		
 	/// <summary>

@@ -57,7 +57,7 @@ public class Map : MonoBehaviour {
 		}
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		// Once a load has started, further input is ignored.
 		if (pressed){
 			return;

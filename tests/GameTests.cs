@@ -26,7 +26,7 @@ public class GameTests {
 	[Theory]
 	[InlineData("EN", "Select car", "voyage_en")]
 	[InlineData("RU", "Выберите машину", "voyage")]
-	[InlineData(null, "Выберите машину", "voyage_en")]
+	[InlineData(null, "Select car", "voyage_en")]
 	[InlineData("DE", "Select car", "voyage_en")]
 	public void TheCarSelectionFollowsTheSavedLanguage(string lang, string upLabel, string title) {
 		if (lang != null) PlayerPrefs.SetString("Lang", lang);
@@ -57,7 +57,7 @@ public class GameTests {
 		Assert.Contains("draw load_en at Rect { x = 440, y = 310,", output.ToString());
 		Assert.Equal("highway2", Application.loadedLevelName);
 		Input.keyUp = KeyCode.Space;
-		map.gameObject.SendMessage("FixedUpdate");
+		map.gameObject.SendMessage("Update");
 		Input.keyUp = null;
 		Assert.Null(Application.levelToLoad);
 	}
