@@ -29,7 +29,7 @@ public class LightsButton : MonoBehaviour {
 			}
 		}
 		
-		AxisCarController ac = (AxisCarController)pcar.gameObject.GetComponent(typeof(AxisCarController));
+		ac = (AxisCarController)pcar.gameObject.GetComponent(typeof(AxisCarController));
 		ac.Spotlight.gameObject.SetActive(isLight);
 	}
 	
